@@ -75,7 +75,7 @@ namespace Weighted_Coach
                 listBox_bench.Items.Clear();                             
 
                 bench_name = openFileDialog1.FileName;
-                int i = bench_name.LastIndexOf("\\");
+                int i = bench_name.LastIndexOf(Path.DirectorySeparatorChar);
                 bench_name = bench_name.Substring(i + 1, bench_name.Length - (i + 1));
 
                 listBox_bench.Items.Clear();
@@ -344,7 +344,7 @@ namespace Weighted_Coach
             {
                 Form_main.alg_name = textBox_Alg.Text;
                 Form_main.ppi_net_name = textBox_PPI.Text + ".txt";
-                int j = pred_name.LastIndexOf('\\');
+                int j = pred_name.LastIndexOf(Path.DirectorySeparatorChar);
                 Form_main.pred_file_name = pred_name.Substring(j+1);
             }
             saveFileDialog1.FileName = "Analysisi Result_" + Form_main.ppi_net_name;

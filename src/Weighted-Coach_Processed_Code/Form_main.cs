@@ -51,7 +51,7 @@ namespace Weighted_Coach
 
                     Set_Initialize();
                     string source_path = openFileDialog1.FileName;
-                    int k = source_path.LastIndexOf('\\');
+                    int k = source_path.LastIndexOf(Path.DirectorySeparatorChar);
                     ppi_net_name = source_path.Substring(k + 1, source_path.Length - (k + 1));
                    
                     //Clearing protein set and listbox items
@@ -135,7 +135,7 @@ namespace Weighted_Coach
                     Set_Initialize();
 
                     string source_path = openFileDialog1.FileName;
-                    int k = source_path.LastIndexOf('\\');
+                    int k = source_path.LastIndexOf(Path.DirectorySeparatorChar);
                     ppi_net_name = source_path.Substring(k + 1, source_path.Length - (k + 1));
 
                    //Clearing protein set and listbox items
@@ -225,7 +225,7 @@ namespace Weighted_Coach
             {
                 String save_Path = saveFileDialog1.FileName;
                 file_path = save_Path;
-                int k = save_Path.LastIndexOf('\\');
+                int k = save_Path.LastIndexOf(Path.DirectorySeparatorChar);
                 pred_file_name = save_Path.Substring(k + 1, save_Path.Length - (k + 1)); //Get the name of the file
                 
                 StreamWriter fin_file = new StreamWriter(save_Path);
