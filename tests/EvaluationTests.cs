@@ -47,8 +47,7 @@ namespace Weighted_Coach.Tests
         [Fact]
         public void Import_predicted_clusters_from_the_result_of_WCOACH()
         {
-            const string network = "A\tB\t1\nA\tC\t1\nA\tD\t1\nB\tC\t1\nB\tD\t1\nC\tD\t1\nE\tF\t1\nE\tG\t1\nF\tG\t1\nD\tE\t1\n";
-            using (Ui.Analysed(network, "0.85", "3"))
+            using (Ui.Analysed(MainFormTests.Clique_and_triangle, "0.85", "3"))
             using (Form_An_result result = new Form_An_result())
             {
                 result.Show();

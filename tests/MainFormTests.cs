@@ -9,7 +9,7 @@ namespace Weighted_Coach.Tests
     public class MainFormTests
     {
         // A clique A-B-C-D and a triangle E-F-G, joined by the edge D-E
-        const string Clique_and_triangle = "A\tB\t1\nA\tC\t1\nA\tD\t1\nB\tC\t1\nB\tD\t1\nC\tD\t1\nE\tF\t1\nE\tG\t1\nF\tG\t1\nD\tE\t1\n";
+        internal const string Clique_and_triangle = "A\tB\t1\nA\tC\t1\nA\tD\t1\nB\tC\t1\nB\tD\t1\nC\tD\t1\nE\tF\t1\nE\tG\t1\nF\tG\t1\nD\tE\t1\n";
         // Two triangles sharing C
         const string Bowtie = "A\tB\t1\nA\tC\t1\nB\tC\t1\nC\tD\t1\nC\tE\t1\nD\tE\t1\n";
 
