@@ -44,7 +44,7 @@ namespace Weighted_Coach.Tests
                 Assert.Equal("1\tA\tB\t1", lines.Items[0]);
                 Assert.Equal("5", Ui.Get<Label>(main, "label_num_nodes").Text);
                 Assert.Equal("6", Ui.Get<Label>(main, "label_num_interact").Text);
-                string average = (5.0 / 6).ToString();   // NA lines count in the average as the code has it
+                string average = 1.0.ToString();   // the average of the known weights: NA lines stay out of it
                 Assert.Equal(average, Ui.Get<Label>(main, "label_av_edge_w").Text);
                 Assert.Equal(average, Ui.Get<string[,]>(main, "Interaction")[5, 2]);
                 Assert.Equal("File name: net.txt", Ui.Get<Label>(main, "label_net_path").Text);

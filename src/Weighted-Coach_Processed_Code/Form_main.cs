@@ -329,13 +329,17 @@ namespace Weighted_Coach
             double average_weight = 0;
             double weight = 0;
             int num_inte = interactions.GetLength(0);
+            int num_weighted = 0;
             for (int i = 0; i < num_inte; i++)
             {
                 if (interactions[i, 2] != "NAN" && interactions[i, 2] != "NA")
+                {
                     weight = weight + Convert.ToDouble(interactions[i, 2]);
+                    num_weighted++;
+                }
             } //Calculate the weight
 
-            average_weight = weight / num_inte;
+            average_weight = weight / num_weighted;
             return average_weight;
         }
         /*
