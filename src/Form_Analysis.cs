@@ -100,8 +100,8 @@ namespace Weighted_Coach
         private void button_analysis_Click(object sender, EventArgs e)
         {
             //Display waitting form
-            Form_waiting Question = new Form_waiting();
-            Question.Show();
+            Form_waiting Fwait = new Form_waiting();
+            Fwait.Show();
             Application.DoEvents();
             
             
@@ -116,7 +116,7 @@ namespace Weighted_Coach
 
             Overlap_Thresh = Convert.ToDouble(textBox_Ovrlap_thresh.Text);
 
-            List<string> Comlx = new List<string>();
+            List<string> Complx = new List<string>();
             for (int i = 0; i < listBox_bench.Items.Count; i++)
             {
                 string Str = listBox_bench.Items[i].ToString().Trim() + '\t';
@@ -128,12 +128,12 @@ namespace Weighted_Coach
                     {
                         int pos1 = pos2 + 1;
                         pos2 = Str.IndexOf('\t', pos1 + 1);
-                        Comlx.Add(Str.Substring(pos1, pos2 - pos1));
+                        Complx.Add(Str.Substring(pos1, pos2 - pos1));
                     }
-                    string[] Strcp = new string[Comlx.Count];
-                    Strcp = Comlx.ToArray();
+                    string[] Strcp = new string[Complx.Count];
+                    Strcp = Complx.ToArray();
                     Bench_Complx.Add(Strcp);
-                    Comlx.Clear();
+                    Complx.Clear();
                 }
             }
 
@@ -161,7 +161,7 @@ namespace Weighted_Coach
 
             button_save.Enabled = true;
 
-            Question.Close();
+            Fwait.Close();
         }
         /// <summary>
         /// Computes the Positive predictive value
@@ -316,7 +316,7 @@ namespace Weighted_Coach
         double Neighborhood_Affinity(string[] Pred_vertx, string[] Bench_vertx)
         {
             double Nui = 0;
-            int Number_of_coMmon_vertx = 0;
+            int Number_of_common_vertx = 0;
 
             int Count_Pred_vertx = Pred_vertx.GetLength(0);
             int Count_Bench_vertx = Bench_vertx.GetLength(0);
@@ -327,11 +327,11 @@ namespace Weighted_Coach
                 {
                     if (Pred_vertx[i] == Bench_vertx[j])
                     {
-                        Number_of_coMmon_vertx++;
+                        Number_of_common_vertx++;
                     }
                 }
             }
-            Nui = Convert.ToDouble(Number_of_coMmon_vertx * Number_of_coMmon_vertx) / Convert.ToDouble(Count_Pred_vertx * Count_Bench_vertx);
+            Nui = Convert.ToDouble(Number_of_common_vertx * Number_of_common_vertx) / Convert.ToDouble(Count_Pred_vertx * Count_Bench_vertx);
 
             return Nui;
         }
@@ -444,7 +444,7 @@ namespace Weighted_Coach
                    Easy to handle */
                 Pred_Complx = new List<string[]>();
 
-                List<string> Comlx = new List<string>();
+                List<string> Complx = new List<string>();
 
                 for (int i = 0; i < listBox_Pred_Comp.Items.Count; i++)
                 {
@@ -457,12 +457,12 @@ namespace Weighted_Coach
                         {
                             int pos1 = pos2 + 1;
                             pos2 = Str.IndexOf('\t', pos1 + 1);
-                            Comlx.Add(Str.Substring(pos1, pos2 - pos1));
+                            Complx.Add(Str.Substring(pos1, pos2 - pos1));
                         }
-                        string[] Strcp = new string[Comlx.Count];
-                        Strcp = Comlx.ToArray();
+                        string[] Strcp = new string[Complx.Count];
+                        Strcp = Complx.ToArray();
                         Pred_Complx.Add(Strcp);
-                        Comlx.Clear();
+                        Complx.Clear();
                     }
 
                 }

@@ -39,14 +39,14 @@ namespace Weighted_Coach
          */
         private void button_imp_unw_Click(object sender, EventArgs e)
         {
-            Form_waiting Fwai = new Form_waiting(); 
+            Form_waiting Fwait = new Form_waiting(); 
 
             try
             {
                 
                 if (openFileDialog1.ShowDialog() == DialogResult.OK)
                 {
-                    Fwai.Show();
+                    Fwait.Show();
                     Application.DoEvents();
 
                     Set_Initialize();
@@ -108,13 +108,13 @@ namespace Weighted_Coach
                     average_weight = 1;
                     label_av_edge_w.Text = average_weight.ToString();
                     button_Analysis.Enabled = true;
-                    Fwai.Close();
+                    Fwait.Close();
                     label_net_path.Text = "File name: " + ppi_net_name;
                 }
             }
             catch
             {
-                Fwai.Close();
+                Fwait.Close();
                 MessageBox.Show("Please Check the input file format!", "Error", MessageBoxButtons.OK, MessageBoxIcon.Error);
             }
         }
@@ -124,12 +124,12 @@ namespace Weighted_Coach
          */
         private void button_Import_Click(object sender, EventArgs e)
         {
-            Form_waiting Fwai = new Form_waiting();
+            Form_waiting Fwait = new Form_waiting();
             try
             {
                 if (openFileDialog1.ShowDialog() == DialogResult.OK)
                 {
-                    Fwai.Show();
+                    Fwait.Show();
                     Application.DoEvents();
 
                     Set_Initialize();
@@ -192,13 +192,13 @@ namespace Weighted_Coach
                         if (Interaction[q, 2] == "NAN" || Interaction[q, 2] == "NA") Interaction[q, 2] = average_weight.ToString();
                     label_av_edge_w.Text = average_weight.ToString();
                     button_Analysis.Enabled = true;
-                    Fwai.Close();
+                    Fwait.Close();
                     label_net_path.Text = "File name: " + ppi_net_name;
                 }
             }
             catch
             {
-                Fwai.Close();
+                Fwait.Close();
                 MessageBox.Show("Please Check the input file format!", "Error", MessageBoxButtons.OK, MessageBoxIcon.Error);
             }
         }
@@ -291,7 +291,7 @@ namespace Weighted_Coach
             Weighted_Adjacency = new float[Protein.Count, Protein.Count];
             Weighted_Adjacency = Create_Weighted_Adj(Protein.ToArray(), Interaction);
             Protein_hash = new Hashtable();
-            Creat_hash();
+            Create_hash();
             Tuple< List<float[,]>, List<String[]>> temp = Protein_complex_core_mining();
             final_Cores_adj = temp.Item1;
             final_Cores_vertx = temp.Item2;  
@@ -314,7 +314,7 @@ namespace Weighted_Coach
         /*
          * Creating protein set
          */
-        private void Creat_hash()
+        private void Create_hash()
         {
             for (int i = 0; i < Protein.Count; i++)
             {
@@ -388,18 +388,18 @@ namespace Weighted_Coach
         private Tuple< List<float[,]>, List<String[]>> Protein_complex_core_mining()
         {
             List<float[,]> Complex_Core_adj_TEMP =new List<float[,]>(); //New list to analysis
-            List<String[]> final_Complex_Core_vertx_TEMP =new List<String[]>();
+            List<String[]> Complex_Core_vertx_TEMP =new List<String[]>();
             List<float[,]> final_Complex_Core_adj = new List<float[,]>() ; // Final Clusters lists
             List<String[]> final_Complex_Core_vertx =new List<String[]>();
             for (int p = 0; p < Weighted_Adjacency.GetLength(0); p++)
             {
                 Tuple< float[,],String[]> temp = Core_Graph(p);
                 if (temp != null)      
-                {   float[,] gtraph_first_adj = temp.Item1;
-                    String[] gtraph_first_vertex = temp.Item2;
-                    Tuple< List<float[,]>, List<String[]>> ComCore =  Core_Removall(gtraph_first_adj, gtraph_first_vertex);
+                {   float[,] graph_first_adj = temp.Item1;
+                    String[] graph_first_vertex = temp.Item2;
+                    Tuple< List<float[,]>, List<String[]>> ComCore =  Core_Removal(graph_first_adj, graph_first_vertex);
                     Complex_Core_adj_TEMP = ComCore.Item1;
-                    final_Complex_Core_vertx_TEMP = ComCore.Item2;
+                    Complex_Core_vertx_TEMP = ComCore.Item2;
                 for (int i = 0; i < Complex_Core_adj_TEMP.Count; i++)
                 {
                     double cur_density = Density(Complex_Core_adj_TEMP[i]);
@@ -444,139 +444,139 @@ namespace Weighted_Coach
                         for (int mm = 0; mm < N; mm++)
                             if (mm != s_node)
                             {
-                                new_Complex_Core_vertx[ccv] = final_Complex_Core_vertx_TEMP[i][mm];
+                                new_Complex_Core_vertx[ccv] = Complex_Core_vertx_TEMP[i][mm];
                                 ccv++;
                             }
 
                         Complex_Core_adj_TEMP[i] = new_Complex_Core_adj;
-                        final_Complex_Core_vertx_TEMP[i] = new_Complex_Core_vertx;
+                        Complex_Core_vertx_TEMP[i] = new_Complex_Core_vertx;
                         N = Complex_Core_adj_TEMP[i].GetLength(0);
                         NetNodes = new float[N];
                         NetNodes = Degree(Complex_Core_adj_TEMP[i]);
                         cur_density = Density(Complex_Core_adj_TEMP[i]);
                     }
 
-                    float temp1 = 0;
-                    int temp1_index = 0;
-                    NetNodes = new float[gtraph_first_adj.GetLength(0)];
-                    bool[] isnotinSS = new bool[gtraph_first_adj.GetLength(0)];
-                    for (int o = 0; o < gtraph_first_adj.GetLength(0); o++)
-                        for (int m = 0; m < final_Complex_Core_vertx_TEMP[i].GetLength(0); m++)
-                            if (gtraph_first_vertex[o] == final_Complex_Core_vertx_TEMP[i][m])
-                                isnotinSS[o] = true;
-                    for (int o = 0; o < isnotinSS.GetLength(0); o++)
-                        if (!isnotinSS[o])
+                    float max_neighbor_weight = 0;
+                    int max_neighbor_index = 0;
+                    NetNodes = new float[graph_first_adj.GetLength(0)];
+                    bool[] is_in_core = new bool[graph_first_adj.GetLength(0)];
+                    for (int o = 0; o < graph_first_adj.GetLength(0); o++)
+                        for (int m = 0; m < Complex_Core_vertx_TEMP[i].GetLength(0); m++)
+                            if (graph_first_vertex[o] == Complex_Core_vertx_TEMP[i][m])
+                                is_in_core[o] = true;
+                    for (int o = 0; o < is_in_core.GetLength(0); o++)
+                        if (!is_in_core[o])
                         {
-                            for (int m = 0; m < gtraph_first_adj.GetLength(0); m++)
-                                if (gtraph_first_adj[o, m] != -1)
+                            for (int m = 0; m < graph_first_adj.GetLength(0); m++)
+                                if (graph_first_adj[o, m] != -1)
                                 {
-                                    for (int a = 0; a < final_Complex_Core_vertx_TEMP[i].GetLength(0); a++)
-                                        if (gtraph_first_vertex[m] == final_Complex_Core_vertx_TEMP[i][a])
-                                            NetNodes[o] = NetNodes[o] + gtraph_first_adj[o, m];
+                                    for (int a = 0; a < Complex_Core_vertx_TEMP[i].GetLength(0); a++)
+                                        if (graph_first_vertex[m] == Complex_Core_vertx_TEMP[i][a])
+                                            NetNodes[o] = NetNodes[o] + graph_first_adj[o, m];
                                 }
-                            if (NetNodes[o] > temp1)
+                            if (NetNodes[o] > max_neighbor_weight)
                             {
-                                temp1 = NetNodes[o];
-                                temp1_index = o;
+                                max_neighbor_weight = NetNodes[o];
+                                max_neighbor_index = o;
                             }
                         }
 
-                    int counttt = 1;
-                    int[] SetInterestTemp = new int[final_Complex_Core_vertx_TEMP[i].GetLength(0) + 1];
-                    float[,] new_Complex_Core_adjTTT = new float[final_Complex_Core_vertx_TEMP[i].GetLength(0) + 1, final_Complex_Core_vertx_TEMP[i].GetLength(0) + 1];
-                    string[] new_Complex_Core_vertxTTT = new string[final_Complex_Core_vertx_TEMP[i].GetLength(0) + 1];
-                    if (temp1 == 0)
+                    int interest_index = 1;
+                    int[] SetInterestTemp = new int[Complex_Core_vertx_TEMP[i].GetLength(0) + 1];
+                    float[,] extended_Complex_Core_adj = new float[Complex_Core_vertx_TEMP[i].GetLength(0) + 1, Complex_Core_vertx_TEMP[i].GetLength(0) + 1];
+                    string[] extended_Complex_Core_vertx = new string[Complex_Core_vertx_TEMP[i].GetLength(0) + 1];
+                    if (max_neighbor_weight == 0)
                     {
                         cur_density = 0;
                     }
                     else
                     {
-                        SetInterestTemp[0] = temp1_index;
-                        for (int a = 0; a < final_Complex_Core_vertx_TEMP[i].GetLength(0); a++)
-                            for (int b = 0; b < gtraph_first_vertex.GetLength(0); b++)
-                                if (final_Complex_Core_vertx_TEMP[i][a] == gtraph_first_vertex[b])
+                        SetInterestTemp[0] = max_neighbor_index;
+                        for (int a = 0; a < Complex_Core_vertx_TEMP[i].GetLength(0); a++)
+                            for (int b = 0; b < graph_first_vertex.GetLength(0); b++)
+                                if (Complex_Core_vertx_TEMP[i][a] == graph_first_vertex[b])
                                 {
-                                    SetInterestTemp[counttt] = b;
-                                    counttt++;
+                                    SetInterestTemp[interest_index] = b;
+                                    interest_index++;
                                 }
                         for (int a = 0; a < SetInterestTemp.GetLength(0); a++)
                             for (int b = 0; b < SetInterestTemp.GetLength(0); b++)
-                                new_Complex_Core_adjTTT[a, b] = gtraph_first_adj[SetInterestTemp[a], SetInterestTemp[b]];
+                                extended_Complex_Core_adj[a, b] = graph_first_adj[SetInterestTemp[a], SetInterestTemp[b]];
 
                         for (int a = 0; a < SetInterestTemp.GetLength(0); a++)
-                            new_Complex_Core_vertxTTT[a] = gtraph_first_vertex[SetInterestTemp[a]];
-                        cur_density = Density(new_Complex_Core_adjTTT);
+                            extended_Complex_Core_vertx[a] = graph_first_vertex[SetInterestTemp[a]];
+                        cur_density = Density(extended_Complex_Core_adj);
                     }
 
-                    while (cur_density >= Default_Density(new_Complex_Core_adjTTT))
+                    while (cur_density >= Default_Density(extended_Complex_Core_adj))
                     {
-                        Complex_Core_adj_TEMP[i] = new_Complex_Core_adjTTT;
-                        final_Complex_Core_vertx_TEMP[i] = new_Complex_Core_vertxTTT;
-                        NetNodes = new float[gtraph_first_vertex.GetLength(0)];
-                        temp1 = 0;
-                        temp1_index = 0;
-                        isnotinSS = new bool[gtraph_first_vertex.GetLength(0)];
-                        for (int o = 0; o < gtraph_first_vertex.GetLength(0); o++)
-                            for (int m = 0; m < final_Complex_Core_vertx_TEMP[i].GetLength(0); m++)
-                                if (gtraph_first_vertex[o] == final_Complex_Core_vertx_TEMP[i][m])
-                                    isnotinSS[o] = true;
-                        for (int o = 0; o < isnotinSS.GetLength(0); o++)
-                            if (!isnotinSS[o])
+                        Complex_Core_adj_TEMP[i] = extended_Complex_Core_adj;
+                        Complex_Core_vertx_TEMP[i] = extended_Complex_Core_vertx;
+                        NetNodes = new float[graph_first_vertex.GetLength(0)];
+                        max_neighbor_weight = 0;
+                        max_neighbor_index = 0;
+                        is_in_core = new bool[graph_first_vertex.GetLength(0)];
+                        for (int o = 0; o < graph_first_vertex.GetLength(0); o++)
+                            for (int m = 0; m < Complex_Core_vertx_TEMP[i].GetLength(0); m++)
+                                if (graph_first_vertex[o] == Complex_Core_vertx_TEMP[i][m])
+                                    is_in_core[o] = true;
+                        for (int o = 0; o < is_in_core.GetLength(0); o++)
+                            if (!is_in_core[o])
                             {
-                                for (int m = 0; m < gtraph_first_adj.GetLength(0); m++)
-                                    if (gtraph_first_adj[o, m] != -1) { for (int a = 0; a < final_Complex_Core_vertx_TEMP[i].GetLength(0); a++) { if (gtraph_first_vertex[m] == final_Complex_Core_vertx_TEMP[i][a]) { NetNodes[o] = NetNodes[o] + gtraph_first_adj[o, m]; } } }
-                                if (NetNodes[o] > temp1)
+                                for (int m = 0; m < graph_first_adj.GetLength(0); m++)
+                                    if (graph_first_adj[o, m] != -1) { for (int a = 0; a < Complex_Core_vertx_TEMP[i].GetLength(0); a++) { if (graph_first_vertex[m] == Complex_Core_vertx_TEMP[i][a]) { NetNodes[o] = NetNodes[o] + graph_first_adj[o, m]; } } }
+                                if (NetNodes[o] > max_neighbor_weight)
                                 {
-                                    temp1 = NetNodes[o];
-                                    temp1_index = o;
+                                    max_neighbor_weight = NetNodes[o];
+                                    max_neighbor_index = o;
                                 }
                             }
 
-                        counttt = 1;
-                        SetInterestTemp = new int[final_Complex_Core_vertx_TEMP[i].GetLength(0) + 1];
-                        new_Complex_Core_adjTTT = new float[final_Complex_Core_vertx_TEMP[i].GetLength(0) + 1, final_Complex_Core_vertx_TEMP[i].GetLength(0) + 1];
-                        new_Complex_Core_vertxTTT = new string[final_Complex_Core_vertx_TEMP[i].GetLength(0) + 1];
-                        if (temp1 == 0)
+                        interest_index = 1;
+                        SetInterestTemp = new int[Complex_Core_vertx_TEMP[i].GetLength(0) + 1];
+                        extended_Complex_Core_adj = new float[Complex_Core_vertx_TEMP[i].GetLength(0) + 1, Complex_Core_vertx_TEMP[i].GetLength(0) + 1];
+                        extended_Complex_Core_vertx = new string[Complex_Core_vertx_TEMP[i].GetLength(0) + 1];
+                        if (max_neighbor_weight == 0)
                         {
                             cur_density = 0;
                         }
                         else
                         {
-                            SetInterestTemp = new int[final_Complex_Core_vertx_TEMP[i].GetLength(0) + 1];
-                            new_Complex_Core_adjTTT = new float[final_Complex_Core_vertx_TEMP[i].GetLength(0) + 1, final_Complex_Core_vertx_TEMP[i].GetLength(0) + 1];
-                            new_Complex_Core_vertxTTT = new string[final_Complex_Core_vertx_TEMP[i].GetLength(0) + 1];
-                            SetInterestTemp[0] = temp1_index;
-                            for (int a = 0; a < final_Complex_Core_vertx_TEMP[i].GetLength(0); a++)
-                                for (int b = 0; b < gtraph_first_vertex.GetLength(0); b++)
-                                    if (final_Complex_Core_vertx_TEMP[i][a] == gtraph_first_vertex[b])
+                            SetInterestTemp = new int[Complex_Core_vertx_TEMP[i].GetLength(0) + 1];
+                            extended_Complex_Core_adj = new float[Complex_Core_vertx_TEMP[i].GetLength(0) + 1, Complex_Core_vertx_TEMP[i].GetLength(0) + 1];
+                            extended_Complex_Core_vertx = new string[Complex_Core_vertx_TEMP[i].GetLength(0) + 1];
+                            SetInterestTemp[0] = max_neighbor_index;
+                            for (int a = 0; a < Complex_Core_vertx_TEMP[i].GetLength(0); a++)
+                                for (int b = 0; b < graph_first_vertex.GetLength(0); b++)
+                                    if (Complex_Core_vertx_TEMP[i][a] == graph_first_vertex[b])
                                     {
-                                        SetInterestTemp[counttt] = b;
-                                        counttt++;
+                                        SetInterestTemp[interest_index] = b;
+                                        interest_index++;
                                     }
                             for (int a = 0; a < SetInterestTemp.GetLength(0); a++)
                                 for (int b = 0; b < SetInterestTemp.GetLength(0); b++) 
-                                new_Complex_Core_adjTTT[a, b] = gtraph_first_adj[SetInterestTemp[a], SetInterestTemp[b]];
+                                extended_Complex_Core_adj[a, b] = graph_first_adj[SetInterestTemp[a], SetInterestTemp[b]];
 
                             for (int a = 0; a < SetInterestTemp.GetLength(0); a++)
-                                new_Complex_Core_vertxTTT[a] = gtraph_first_vertex[SetInterestTemp[a]];
-                            cur_density = Density(new_Complex_Core_adjTTT);
+                                extended_Complex_Core_vertx[a] = graph_first_vertex[SetInterestTemp[a]];
+                            cur_density = Density(extended_Complex_Core_adj);
                         }
                     }
 
-                    if (final_Complex_Core_vertx_TEMP[i].GetLength(0) >= 3)
+                    if (Complex_Core_vertx_TEMP[i].GetLength(0) >= 3)
                     {
-                        int index_cluster_add_or_not = Redundancy_Filtering(Complex_Core_adj_TEMP[i], final_Complex_Core_vertx_TEMP[i], final_Complex_Core_adj, final_Complex_Core_vertx);
+                        int index_cluster_add_or_not = Redundancy_Filtering(Complex_Core_adj_TEMP[i], Complex_Core_vertx_TEMP[i], final_Complex_Core_adj, final_Complex_Core_vertx);
                         if (index_cluster_add_or_not == -1)
                         {
                             final_Complex_Core_adj.Add(Complex_Core_adj_TEMP[i]);
-                            final_Complex_Core_vertx.Add(final_Complex_Core_vertx_TEMP[i]);
+                            final_Complex_Core_vertx.Add(Complex_Core_vertx_TEMP[i]);
                         }
                         else
                         {
                             if (index_cluster_add_or_not != -2)
                             {
                                 final_Complex_Core_adj[index_cluster_add_or_not] = Complex_Core_adj_TEMP[i];
-                                final_Complex_Core_vertx[index_cluster_add_or_not] = final_Complex_Core_vertx_TEMP[i];
+                                final_Complex_Core_vertx[index_cluster_add_or_not] = Complex_Core_vertx_TEMP[i];
                             } 
                         }
                     }
@@ -602,18 +602,18 @@ namespace Weighted_Coach
             }
             int count_SS_vari = SS.Count;
             int count_DEG1 = 0;
-            float[,] gtraph_first_adj = new float[count_SS_vari, count_SS_vari]; // Adjacency Matrix of First E_i
-            String[] gtraph_first_vertx = new string[count_SS_vari];
-            gtraph_first_vertx[0] = Protein[i];
+            float[,] graph_first_adj = new float[count_SS_vari, count_SS_vari]; // Adjacency Matrix of First E_i
+            String[] graph_first_vertx = new string[count_SS_vari];
+            graph_first_vertx[0] = Protein[i];
 
 
             for (int j = 1; j < count_SS_vari; j++)
             {
                 int verx_index = Convert.ToInt32(SS[j]);
-                gtraph_first_vertx[j] = Protein[verx_index];
+                graph_first_vertx[j] = Protein[verx_index];
             }
 
-            int[] Degree_SSS = new int[count_SS_vari]; // This vector stores the degree of each vertice in E_i
+            int[] Vertex_degree = new int[count_SS_vari]; // This vector stores the degree of each vertice in E_i
 
             for (int i4 = 0; i4 < count_SS_vari; i4++)
             {
@@ -622,11 +622,11 @@ namespace Weighted_Coach
                     int I_SS = Convert.ToInt32(SS[i4]);  //Get the index of vertices in S_core set 
                     int J_SS = Convert.ToInt32(SS[j]);
 
-                    gtraph_first_adj[i4, j] = Weighted_Adjacency[I_SS, J_SS];
-                    if (gtraph_first_adj[i4, j] != -1)
-                        Degree_SSS[i4]++;
+                    graph_first_adj[i4, j] = Weighted_Adjacency[I_SS, J_SS];
+                    if (graph_first_adj[i4, j] != -1)
+                        Vertex_degree[i4]++;
                 }
-                if (Degree_SSS[i4] == 1)
+                if (Vertex_degree[i4] == 1)
                 {
                     count_DEG1++;
                 } //find deg-1 vertices in E_i
@@ -635,9 +635,9 @@ namespace Weighted_Coach
             // remove deg-1 vertices
             float[,] gtraph_first_adj_U = new float[count_SS_vari - count_DEG1, count_SS_vari - count_DEG1]; // Adjacency Martix after removing deg-1
             String[] gtraph_first_vertx_U = new String[count_SS_vari - count_DEG1];  //Vertices after removing deg-1
-            Tuple<float[,], string[]> REMmm = Remove_Degree1(gtraph_first_adj, gtraph_first_vertx);
-            gtraph_first_adj_U = REMmm.Item1;
-            gtraph_first_vertx_U = REMmm.Item2;
+            Tuple<float[,], string[]> Removed_deg1 = Remove_Degree1(graph_first_adj, graph_first_vertx);
+            gtraph_first_adj_U = Removed_deg1.Item1;
+            gtraph_first_vertx_U = Removed_deg1.Item2;
             if (gtraph_first_vertx_U.GetLength(0) == 0)
             {
                 return null;
@@ -699,7 +699,7 @@ namespace Weighted_Coach
         /*
          * Remove cores
          */
-        private Tuple< List<float[,]>, List<String[]>> Core_Removall(float[,] graph_adj, string[] graph_vertex)
+        private Tuple< List<float[,]>, List<String[]>> Core_Removal(float[,] graph_adj, string[] graph_vertex)
         { 
             List<float[,]> Graph_adj_core = new List<float[,]>() ;
             List<String[]> Graph_vertex_core = new List<String[]>() ;
@@ -710,9 +710,9 @@ namespace Weighted_Coach
             float[] vertices_first_network = new float[original_vertices_number];
             ArrayList temp_sec_group = new ArrayList();
             int counter_minor = 0;
-            List<float[,]> Road1_adj = new List<float[,]>();
+            List<float[,]> minor_adj = new List<float[,]>();
 
-            List<string[]> Road1_vertx = new List<string[]>();
+            List<string[]> minor_vertx = new List<string[]>();
             float[,] new_graph_adj_est;
             
             String[] new_graph_vertex_est;
@@ -764,8 +764,8 @@ namespace Weighted_Coach
                                     }
                                 }
                             }
-                            Road1_adj.Add(adj_minor);
-                            Road1_vertx.Add(vertices_minor);
+                            minor_adj.Add(adj_minor);
+                            minor_vertx.Add(vertices_minor);
                         }
                         if (counter_minor > 0 && count_index != 1)
                         {
@@ -775,14 +775,14 @@ namespace Weighted_Coach
                             {
                                 for (int n_m = 0; n_m < counter_minor; n_m++)
                                 {
-                                    int var_m_h_r = Convert.ToInt32(temp_sec_group[count_index - 2]) + m_m + 1;   
-                                    int var_m_h_c = Convert.ToInt32(temp_sec_group[count_index - 2]) + n_m + 1;  
-                                    adj_minor[m_m, n_m] = graph_adj[var_m_h_r,var_m_h_c];
-                                    vertices_minor[m_m] = graph_vertex[var_m_h_r];
+                                    int minor_row = Convert.ToInt32(temp_sec_group[count_index - 2]) + m_m + 1;   
+                                    int minor_column = Convert.ToInt32(temp_sec_group[count_index - 2]) + n_m + 1;  
+                                    adj_minor[m_m, n_m] = graph_adj[minor_row,minor_column];
+                                    vertices_minor[m_m] = graph_vertex[minor_row];
                                 }
                             }
-                            Road1_adj.Add(adj_minor);
-                            Road1_vertx.Add(vertices_minor);
+                            minor_adj.Add(adj_minor);
+                            minor_vertx.Add(vertices_minor);
                         }
                         counter_minor = 0;
                     }
@@ -799,63 +799,63 @@ namespace Weighted_Coach
                     {
                         for (int n_m = 0; n_m < counter_minor; n_m++)
                         {
-                            int var_m_h_r = Convert.ToInt32(temp_sec_group[temp_sec_group.Count - 1]) + m_m + 1;   
-                            int var_m_h_c = Convert.ToInt32(temp_sec_group[temp_sec_group.Count - 1]) + n_m + 1;
-                            adj_minor[m_m, n_m] = graph_adj[var_m_h_r, var_m_h_c];
-                            vertices_minor[m_m] = graph_vertex[var_m_h_r];
+                            int minor_row = Convert.ToInt32(temp_sec_group[temp_sec_group.Count - 1]) + m_m + 1;   
+                            int minor_column = Convert.ToInt32(temp_sec_group[temp_sec_group.Count - 1]) + n_m + 1;
+                            adj_minor[m_m, n_m] = graph_adj[minor_row, minor_column];
+                            vertices_minor[m_m] = graph_vertex[minor_row];
                         }
                     }
-                    Road1_adj.Add(adj_minor);
-                    Road1_vertx.Add(vertices_minor);
+                    minor_adj.Add(adj_minor);
+                    minor_vertx.Add(vertices_minor);
                 }
                
                 //here, step 2.
 
-                for (int kk = 0; kk < Road1_adj.Count; kk++)
+                for (int kk = 0; kk < minor_adj.Count; kk++)
                 {
-                    Tuple<List<float[,]>, List<String[]>> NDF;
-                    new_graph_adj_est = Road1_adj[kk];
-                    new_graph_vertex_est = Road1_vertx[kk];
-                      NDF = Core_Removall(new_graph_adj_est, new_graph_vertex_est);
-                    for (int si = 0; si < NDF.Item1.Count; si++)
+                    Tuple<List<float[,]>, List<String[]>> sub_cores;
+                    new_graph_adj_est = minor_adj[kk];
+                    new_graph_vertex_est = minor_vertx[kk];
+                      sub_cores = Core_Removal(new_graph_adj_est, new_graph_vertex_est);
+                    for (int si = 0; si < sub_cores.Item1.Count; si++)
                     {
-                        secondaryG_adj.Add(NDF.Item1[si]);
-                        secondaryG_vertx.Add(NDF.Item2[si]);
+                        secondaryG_adj.Add(sub_cores.Item1[si]);
+                        secondaryG_vertx.Add(sub_cores.Item2[si]);
                     }
                 }
-                     for (int hh_el = 0; hh_el < secondaryG_vertx.Count; hh_el++)
+                     for (int s_index = 0; s_index < secondaryG_vertx.Count; s_index++)
                      {
      
-                          int final_vertices_number = temp_sec_group.Count + secondaryG_vertx[hh_el].GetLength(0);
+                          int final_vertices_number = temp_sec_group.Count + secondaryG_vertx[s_index].GetLength(0);
 					 
                             float[,] final_DG_adj = new float[final_vertices_number, final_vertices_number];
                             String[] final_DG_vertx = new string[final_vertices_number];
 						//Creat a final graph
-                            int[] Pro_indx1 = new int[final_vertices_number];
+                            int[] Pro_indx = new int[final_vertices_number];
                             for (int i_index = 0; i_index < temp_sec_group.Count; i_index++)
                             {
-                                Pro_indx1[i_index] = Convert.ToInt32(temp_sec_group[i_index]);
-                                final_DG_vertx[i_index] = graph_vertex[Pro_indx1[i_index]];
+                                Pro_indx[i_index] = Convert.ToInt32(temp_sec_group[i_index]);
+                                final_DG_vertx[i_index] = graph_vertex[Pro_indx[i_index]];
                             }
-                            int E_loop = temp_sec_group.Count;
-                            for (int j_index = 0; j_index < secondaryG_vertx[hh_el].GetLength(0); j_index++)
+                            int next_index = temp_sec_group.Count;
+                            for (int j_index = 0; j_index < secondaryG_vertx[s_index].GetLength(0); j_index++)
                             {
                                 for (int ss = 0; ss < graph_vertex.GetLength(0); ss++)
                                 {
-                                    if (secondaryG_vertx[hh_el][j_index] == graph_vertex[ss])
+                                    if (secondaryG_vertx[s_index][j_index] == graph_vertex[ss])
                                     {
-                                        Pro_indx1[E_loop] = ss;
-                                        final_DG_vertx[E_loop] = graph_vertex[Pro_indx1[E_loop]];
-                                        E_loop++;
+                                        Pro_indx[next_index] = ss;
+                                        final_DG_vertx[next_index] = graph_vertex[Pro_indx[next_index]];
+                                        next_index++;
                                     }
                                 }
                             }
 
-                            for (int i_index = 0; i_index < Pro_indx1.GetLength(0); i_index++)
+                            for (int i_index = 0; i_index < Pro_indx.GetLength(0); i_index++)
                             {
-                                for (int j_index = 0; j_index < Pro_indx1.GetLength(0); j_index++)
+                                for (int j_index = 0; j_index < Pro_indx.GetLength(0); j_index++)
                                 {
-                                    final_DG_adj[i_index, j_index] = graph_adj[Pro_indx1[i_index], Pro_indx1[j_index]];
+                                    final_DG_adj[i_index, j_index] = graph_adj[Pro_indx[i_index], Pro_indx[j_index]];
                                 }
                             }
                             Graph_adj_core.Add(final_DG_adj);
@@ -1046,10 +1046,10 @@ namespace Weighted_Coach
                 { }
                 else
                 {
-                    List<String> F_last_1 = new List<string> ();
-                    F_last_1 = final_Cores_vertx[b].ToList<String>();
-                    F_last_1.Add("@");
-                    final_Cores_vertx[b] = F_last_1.ToArray();
+                    List<String> marked_core = new List<string> ();
+                    marked_core = final_Cores_vertx[b].ToList<String>();
+                    marked_core.Add("@");
+                    final_Cores_vertx[b] = marked_core.ToArray();
                 }
                 string[] Attach_final = new string[All_Attach_list.Count];
                 Attach_final = All_Attach_list.ToArray();
@@ -1062,39 +1062,39 @@ namespace Weighted_Coach
          */
         private Hashtable Set_Neighbors(String[] vertexes)
         {
-            Hashtable less_maxi_NA = new Hashtable() ;
-            Hashtable maxi_NA = new Hashtable() ;
+            Hashtable vertex_neighbors = new Hashtable() ;
+            Hashtable set_neighbors = new Hashtable() ;
 
            for (int z = 0; z < vertexes.GetLength(0); z++)
             {
-                less_maxi_NA = vertx_neighbor(vertexes[z]);
-                foreach (DictionaryEntry item in less_maxi_NA)
+                vertex_neighbors = vertx_neighbor(vertexes[z]);
+                foreach (DictionaryEntry item in vertex_neighbors)
                 {
-                    bool forisin = false ;
+                    bool is_in_set = false ;
                     for (int o = 0; o < vertexes.GetLength(0); o++)
                     {
-                        if (item.Key.ToString() == vertexes[o]) forisin = true;
+                        if (item.Key.ToString() == vertexes[o]) is_in_set = true;
                     }
                 
-                    if (!forisin)
+                    if (!is_in_set)
                     {
-                        if (!maxi_NA.ContainsKey(item.Key))
+                        if (!set_neighbors.ContainsKey(item.Key))
                         {
-                            List<Object> CCC_J = new List<Object>(); 
-                            CCC_J.Add(item.Value);
-                            maxi_NA.Add(item.Key, CCC_J);
+                            List<Object> Neighbor_weights = new List<Object>(); 
+                            Neighbor_weights.Add(item.Value);
+                            set_neighbors.Add(item.Key, Neighbor_weights);
                         }
                         else
                         {
-                            List<Object> CCC_J = new List<Object>(); 
-                            CCC_J = maxi_NA[item.Key] as List<Object>;  
-                            CCC_J.Add(item.Value);
-                            maxi_NA[item.Key] = CCC_J;
+                            List<Object> Neighbor_weights = new List<Object>(); 
+                            Neighbor_weights = set_neighbors[item.Key] as List<Object>;  
+                            Neighbor_weights.Add(item.Value);
+                            set_neighbors[item.Key] = Neighbor_weights;
                         }
                     }
                 }
             }
-            return maxi_NA;
+            return set_neighbors;
         }
 
         private Hashtable vertx_neighbor(string vertex)
@@ -1169,7 +1169,7 @@ namespace Weighted_Coach
 			String[] New_Nodes;
             int N = Adj.GetLength(0);
           
-            int[] Degree_SSS = new int[N];
+            int[] Vertex_degree = new int[N];
             int counter_DEG_1 = 0;
 
             for (int i = 0; i < N; i++)
@@ -1177,13 +1177,13 @@ namespace Weighted_Coach
                 for (int j = 0; j < N; j++)
                 {
                     if (Adj[i, j] != -1)
-                        Degree_SSS[i]++;
+                        Vertex_degree[i]++;
                 }
             }
             for (int i = 0; i < N; i++)
             {
 
-                if (Degree_SSS[i] == 1)
+                if (Vertex_degree[i] == 1)
                 {
                     for (int w = 0; w < N; w++)
                     {
