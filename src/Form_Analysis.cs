@@ -130,9 +130,7 @@ namespace Weighted_Coach
                         pos2 = Str.IndexOf('\t', pos1 + 1);
                         Complx.Add(Str.Substring(pos1, pos2 - pos1));
                     }
-                    string[] Strcp = new string[Complx.Count];
-                    Strcp = Complx.ToArray();
-                    Bench_Complx.Add(Strcp);
+                    Bench_Complx.Add(Complx.ToArray());
                     Complx.Clear();
                 }
             }
@@ -150,8 +148,7 @@ namespace Weighted_Coach
             textBox_Ncb.Text = Ncb.ToString();
 
             double Cvr_Rt = Coverage_rate(Bench_Complx, Pred_Complx);
-            double PPV=0.0;
-            PPV = Compute_PPV(Bench_Complx, Pred_Complx);
+            double PPV = Compute_PPV(Bench_Complx, Pred_Complx);
             double Accuracy = Acc(Cvr_Rt, PPV);
             
 
@@ -402,7 +399,6 @@ namespace Weighted_Coach
                 {
                     listBox_Pred_Comp.Items.Clear();
                     label5.Text = Convert.ToString(Form_main.number_complex);
-                    Pred_Complx = new List<string[]>();
                     Pred_Complx = Form_main.Complex_vertx;
                     for (int j = 0; j < Pred_Complx.Count; j++)
                    {
@@ -459,9 +455,7 @@ namespace Weighted_Coach
                             pos2 = Str.IndexOf('\t', pos1 + 1);
                             Complx.Add(Str.Substring(pos1, pos2 - pos1));
                         }
-                        string[] Strcp = new string[Complx.Count];
-                        Strcp = Complx.ToArray();
-                        Pred_Complx.Add(Strcp);
+                        Pred_Complx.Add(Complx.ToArray());
                         Complx.Clear();
                     }
 

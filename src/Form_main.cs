@@ -89,7 +89,7 @@ namespace Weighted_Coach
                         
                         for (int j = 0; j < Protein.Count; j++)
                         {
-                            if (Interaction[i - 1, 0] == Protein[j].ToString())
+                            if (Interaction[i - 1, 0] == Protein[j])
                             {
                                 flag1 = true;
                             }
@@ -97,7 +97,7 @@ namespace Weighted_Coach
                         if (!flag1) Protein.Add(Interaction[i - 1, 0]);
                         for (int j = 0; j < Protein.Count; j++)
                         {
-                            if (Interaction[i - 1, 1] == Protein[j].ToString()) { flag2 = true; }
+                            if (Interaction[i - 1, 1] == Protein[j]) { flag2 = true; }
                         }
                         if (!flag2) Protein.Add(Interaction[i - 1, 1]);
 
@@ -172,7 +172,7 @@ namespace Weighted_Coach
 
                         for (int j = 0; j < Protein.Count; j++)
                         {
-                            if (Interaction[i - 1, 0] == Protein[j].ToString())
+                            if (Interaction[i - 1, 0] == Protein[j])
                             {
                                 flag1 = true;
                             }
@@ -180,7 +180,7 @@ namespace Weighted_Coach
                         if (!flag1) Protein.Add(Interaction[i - 1, 0]);
                         for (int j = 0; j < Protein.Count; j++)
                         {
-                            if (Interaction[i - 1, 1] == Protein[j].ToString()) { flag2 = true; }
+                            if (Interaction[i - 1, 1] == Protein[j]) { flag2 = true; }
                         }
                         if (!flag2) Protein.Add(Interaction[i - 1, 1]);
 
@@ -288,7 +288,6 @@ namespace Weighted_Coach
             Form_waiting Fwait = new Form_waiting();
             Fwait.Show();
             Application.DoEvents(); //Display Changes Immediately
-            Weighted_Adjacency = new float[Protein.Count, Protein.Count];
             Weighted_Adjacency = Create_Weighted_Adj(Protein.ToArray(), Interaction);
             Protein_hash = new Hashtable();
             Create_hash();
@@ -362,12 +361,12 @@ namespace Weighted_Coach
             {
                 for (int t = 0; t < Nodes.GetLength(0); t++)
                 {
-                    if (Edges[k, 0] == Nodes[t].ToString())
+                    if (Edges[k, 0] == Nodes[t])
                         j = t;
                 }
                 for (int y = 0; y < Nodes.GetLength(0); y++)
                 {
-                    if (Edges[k, 1] == Nodes[y].ToString())
+                    if (Edges[k, 1] == Nodes[y])
                         i = y;
                 }
 
@@ -404,8 +403,7 @@ namespace Weighted_Coach
                 {
                     double cur_density = Density(Complex_Core_adj_TEMP[i]);
                     int N = Complex_Core_adj_TEMP[i].GetLength(0);
-                    float[] NetNodes = new float[N];
-                    NetNodes = Degree(Complex_Core_adj_TEMP[i]);
+                    float[] NetNodes = Degree(Complex_Core_adj_TEMP[i]);
                     while (cur_density < Default_Density(Complex_Core_adj_TEMP[i]))
                     {
                         float smallest = N;
@@ -451,7 +449,6 @@ namespace Weighted_Coach
                         Complex_Core_adj_TEMP[i] = new_Complex_Core_adj;
                         Complex_Core_vertx_TEMP[i] = new_Complex_Core_vertx;
                         N = Complex_Core_adj_TEMP[i].GetLength(0);
-                        NetNodes = new float[N];
                         NetNodes = Degree(Complex_Core_adj_TEMP[i]);
                         cur_density = Density(Complex_Core_adj_TEMP[i]);
                     }
@@ -542,9 +539,6 @@ namespace Weighted_Coach
                         }
                         else
                         {
-                            SetInterestTemp = new int[Complex_Core_vertx_TEMP[i].GetLength(0) + 1];
-                            extended_Complex_Core_adj = new float[Complex_Core_vertx_TEMP[i].GetLength(0) + 1, Complex_Core_vertx_TEMP[i].GetLength(0) + 1];
-                            extended_Complex_Core_vertx = new string[Complex_Core_vertx_TEMP[i].GetLength(0) + 1];
                             SetInterestTemp[0] = max_neighbor_index;
                             for (int a = 0; a < Complex_Core_vertx_TEMP[i].GetLength(0); a++)
                                 for (int b = 0; b < graph_first_vertex.GetLength(0); b++)
@@ -633,18 +627,15 @@ namespace Weighted_Coach
             }
             
             // remove deg-1 vertices
-            float[,] gtraph_first_adj_U = new float[count_SS_vari - count_DEG1, count_SS_vari - count_DEG1]; // Adjacency Martix after removing deg-1
-            String[] gtraph_first_vertx_U = new String[count_SS_vari - count_DEG1];  //Vertices after removing deg-1
             Tuple<float[,], string[]> Removed_deg1 = Remove_Degree1(graph_first_adj, graph_first_vertx);
-            gtraph_first_adj_U = Removed_deg1.Item1;
-            gtraph_first_vertx_U = Removed_deg1.Item2;
-            if (gtraph_first_vertx_U.GetLength(0) == 0)
+            float[,] graph_first_adj_U = Removed_deg1.Item1; // Adjacency Martix after removing deg-1
+            String[] graph_first_vertx_U = Removed_deg1.Item2;  //Vertices after removing deg-1
+            if (graph_first_vertx_U.GetLength(0) == 0)
             {
                 return null;
             }
             // compute the avg temp_Deg
-            float[] NetNodes = new float[count_SS_vari - count_DEG1];
-            NetNodes = Degree(gtraph_first_adj_U);
+            float[] NetNodes = Degree(graph_first_adj_U);
             float degree_temp = 0;
 
             for (int cot_2 = 0; cot_2 < count_SS_vari - count_DEG1; cot_2++)
@@ -652,11 +643,11 @@ namespace Weighted_Coach
                 degree_temp = degree_temp + NetNodes[cot_2]; //calculate degree_temp
             }
 
-            double free_degree = Convert.ToDouble(degree_temp / Convert.ToDouble(count_SS_vari - count_DEG1));
+            double free_degree = degree_temp / Convert.ToDouble(count_SS_vari - count_DEG1);
             //compute free_degree which is avg temp_Deg
 
             // remove vertices below free_degree
-            int cc1 = gtraph_first_adj_U.GetLength(0);
+            int cc1 = graph_first_adj_U.GetLength(0);
             int counter_H = 0;
             
             for (int cot_2 = 0; cot_2 < cc1; cot_2++)
@@ -664,9 +655,9 @@ namespace Weighted_Coach
                 if (NetNodes[cot_2] < free_degree)
                 {
                     counter_H++;
-                    gtraph_first_vertx_U[cot_2] = "@"; //remove vertex which is less than free_degree
+                    graph_first_vertx_U[cot_2] = "@"; //remove vertex which is less than free_degree
                     for (int c2 = 0; c2 < cc1; c2++)
-                        gtraph_first_adj_U[c2, cot_2] = gtraph_first_adj_U[cot_2, c2] = -2; // remove all columns and rows of that removed vertice which is less than free_degree
+                        graph_first_adj_U[c2, cot_2] = graph_first_adj_U[cot_2, c2] = -2; // remove all columns and rows of that removed vertice which is less than free_degree
                 }
             }
 
@@ -678,13 +669,13 @@ namespace Weighted_Coach
 
             for (int mm = 0; mm < cc1; mm++)
             {
-                if (gtraph_first_vertx_U[mm] != "@")
-                    Final_E_i_vertx_v1[con_new] = gtraph_first_vertx_U[mm];
+                if (graph_first_vertx_U[mm] != "@")
+                    Final_E_i_vertx_v1[con_new] = graph_first_vertx_U[mm];
                 for (int nn = 0; nn < cc1; nn++)
                 {
-                    if (gtraph_first_adj_U[mm, nn] != -2)
+                    if (graph_first_adj_U[mm, nn] != -2)
                     {
-                        Final_E_i_graph_v1[con_new, con_t] = gtraph_first_adj_U[mm, nn];
+                        Final_E_i_graph_v1[con_new, con_t] = graph_first_adj_U[mm, nn];
                         con_t++;
                         if (con_t == cc1 - counter_H)
                         {
@@ -707,19 +698,14 @@ namespace Weighted_Coach
             List<String[]> secondaryG_vertx= new List<String[]>() ;
             double cur_density;
             int original_vertices_number = graph_adj.GetLength(0);
-            float[] vertices_first_network = new float[original_vertices_number];
             ArrayList temp_sec_group = new ArrayList();
             int counter_minor = 0;
             List<float[,]> minor_adj = new List<float[,]>();
 
             List<string[]> minor_vertx = new List<string[]>();
-            float[,] new_graph_adj_est;
-            
-            String[] new_graph_vertex_est;
 
             cur_density = Density(graph_adj);
-            vertices_first_network = Degree(graph_adj);
-            double density_reference = Default_Density(graph_adj);
+            float[] vertices_first_network = Degree(graph_adj);
             
             if (cur_density >= Default_Density(graph_adj))
             {
@@ -808,15 +794,11 @@ namespace Weighted_Coach
                     minor_adj.Add(adj_minor);
                     minor_vertx.Add(vertices_minor);
                 }
-               
-                //here, step 2.
 
                 for (int kk = 0; kk < minor_adj.Count; kk++)
                 {
                     Tuple<List<float[,]>, List<String[]>> sub_cores;
-                    new_graph_adj_est = minor_adj[kk];
-                    new_graph_vertex_est = minor_vertx[kk];
-                      sub_cores = Core_Removal(new_graph_adj_est, new_graph_vertex_est);
+                      sub_cores = Core_Removal(minor_adj[kk], minor_vertx[kk]);
                     for (int si = 0; si < sub_cores.Item1.Count; si++)
                     {
                         secondaryG_adj.Add(sub_cores.Item1[si]);
@@ -964,12 +946,11 @@ namespace Weighted_Coach
          */
         private void attachments()
         {
-            Hashtable ALL_Attachment = new Hashtable() ;
             List<string> All_Attach_list = new List<string>() ;
 
             for (int b = 0; b < final_Cores_adj.Count; b++)
             {
-                 ALL_Attachment = Set_Neighbors(final_Cores_vertx[b]);
+                 Hashtable ALL_Attachment = Set_Neighbors(final_Cores_vertx[b]);
                 foreach (DictionaryEntry item in ALL_Attachment)
                 {   
                     double attachment_indensity = 0;
@@ -988,8 +969,7 @@ namespace Weighted_Coach
                     }
                     attachment_indensity = sum / w_number_1;
 
-                    List<object> vertx_Nei = new List<object>();
-                    vertx_Nei = item.Value as List<object>;
+                    List<object> vertx_Nei = item.Value as List<object>;
                     bool attachment = false ;
                     for (int q = 0; q < vertx_Nei.Count; q++) 
                     {
@@ -1009,7 +989,7 @@ namespace Weighted_Coach
                 {
                     for (int j = 0; j < Protein.Count; j++)
                     {
-                        if (All_Attach_list[i] == Protein[j].ToString())
+                        if (All_Attach_list[i] == Protein[j])
                         {
                             Attach_final_ind[A_ind_var] = j;
                             A_ind_var++;
@@ -1021,7 +1001,7 @@ namespace Weighted_Coach
                 {
                     for (int h = 0; h < Protein.Count; h++)
                     {
-                        if (final_Cores_vertx[b][t] == Protein[h].ToString())
+                        if (final_Cores_vertx[b][t] == Protein[h])
                         {
                             Attach_final_ind[A_ind_var] = h;
                             A_ind_var++;
@@ -1038,7 +1018,7 @@ namespace Weighted_Coach
                     {
                         Com_Adj[i, j] = Weighted_Adjacency[Attach_final_ind[i], Attach_final_ind[j]];
                     }
-                    Com_vert[i] = Protein[Attach_final_ind[i]].ToString();
+                    Com_vert[i] = Protein[Attach_final_ind[i]];
                 }
                 Complex_adj.Add(Com_Adj);
                 Complex_vertx.Add(Com_vert); 
@@ -1046,14 +1026,11 @@ namespace Weighted_Coach
                 { }
                 else
                 {
-                    List<String> marked_core = new List<string> ();
-                    marked_core = final_Cores_vertx[b].ToList<String>();
+                    List<String> marked_core = final_Cores_vertx[b].ToList<String>();
                     marked_core.Add("@");
                     final_Cores_vertx[b] = marked_core.ToArray();
                 }
-                string[] Attach_final = new string[All_Attach_list.Count];
-                Attach_final = All_Attach_list.ToArray();
-                Attachmnt.Add(Attach_final);
+                Attachmnt.Add(All_Attach_list.ToArray());
                 All_Attach_list.Clear();
             }
         }
@@ -1062,12 +1039,11 @@ namespace Weighted_Coach
          */
         private Hashtable Set_Neighbors(String[] vertexes)
         {
-            Hashtable vertex_neighbors = new Hashtable() ;
             Hashtable set_neighbors = new Hashtable() ;
 
            for (int z = 0; z < vertexes.GetLength(0); z++)
             {
-                vertex_neighbors = vertx_neighbor(vertexes[z]);
+                Hashtable vertex_neighbors = vertx_neighbor(vertexes[z]);
                 foreach (DictionaryEntry item in vertex_neighbors)
                 {
                     bool is_in_set = false ;
@@ -1086,8 +1062,7 @@ namespace Weighted_Coach
                         }
                         else
                         {
-                            List<Object> Neighbor_weights = new List<Object>(); 
-                            Neighbor_weights = set_neighbors[item.Key] as List<Object>;  
+                            List<Object> Neighbor_weights = set_neighbors[item.Key] as List<Object>;  
                             Neighbor_weights.Add(item.Value);
                             set_neighbors[item.Key] = Neighbor_weights;
                         }
